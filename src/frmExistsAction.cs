@@ -205,6 +205,14 @@ namespace elvaRa
         }
 
         /// <summary>
+        /// Each item of the Action menu (and its F-key) clicks the button kept in its Tag.
+        /// </summary>
+        private void actionMenuItem_Click(object sender, EventArgs e)
+        {
+            ((Button)((ToolStripMenuItem)sender).Tag).PerformClick();
+        }
+
+        /// <summary>
         /// Enter follows intent. It renames once the text differs from the current destination name
         /// and skips when the text is put back.
         /// </summary>
@@ -378,6 +386,8 @@ namespace elvaRa
             skipThisFileToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F4;
             skipThisFileToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
             skipThisFileToolStripMenuItem.Text = "&Skip";
+            skipThisFileToolStripMenuItem.Tag = butSkip;
+            skipThisFileToolStripMenuItem.Click += new System.EventHandler(actionMenuItem_Click);
             // 
             // overwriteDestFileToolStripMenuItem
             // 
@@ -385,6 +395,8 @@ namespace elvaRa
             overwriteDestFileToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F3;
             overwriteDestFileToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
             overwriteDestFileToolStripMenuItem.Text = "&Overwrite";
+            overwriteDestFileToolStripMenuItem.Tag = butOverwrite;
+            overwriteDestFileToolStripMenuItem.Click += new System.EventHandler(actionMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -397,12 +409,16 @@ namespace elvaRa
             manuallyRenameToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             manuallyRenameToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
             manuallyRenameToolStripMenuItem.Text = "&Rename";
+            manuallyRenameToolStripMenuItem.Tag = butManualRename;
+            manuallyRenameToolStripMenuItem.Click += new System.EventHandler(actionMenuItem_Click);
             // 
             // cancelEntireOperationToolStripMenuItem
             // 
             cancelEntireOperationToolStripMenuItem.Name = "cancelEntireOperationToolStripMenuItem";
             cancelEntireOperationToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
             cancelEntireOperationToolStripMenuItem.Text = "&Cancel Entire Operation";
+            cancelEntireOperationToolStripMenuItem.Tag = butCancelOperation;
+            cancelEntireOperationToolStripMenuItem.Click += new System.EventHandler(actionMenuItem_Click);
             // 
             // label1
             // 

@@ -517,6 +517,11 @@ namespace elvaRa
                     ClearDestLists();
                     return;
                 }
+                // As for Rename, invalid text is refused before the controls are disabled.
+                if (CheckInvalidCharacters())
+                {
+                    return;
+                }
                 bDoRenameAfterPreview = false;
                 StartPreviewThread();
             }
@@ -634,9 +639,9 @@ namespace elvaRa
             butPreview.Text = "Cancel";
             DisableEnablePrevControls(false);
             this.Cursor = Cursors.AppStarting;
-            // DoPreview runs on the calling thread. The form stays unresponsive until it finishes,
-            // and bStopPreview is only seen between steps of this same loop.
-            DoPreview();
+            // DoPreview runs on prevThread, so the Cancel button can set bStopPreview meanwhile.
+            prevThread = new Thread(new ThreadStart(DoPreview));
+            prevThread.Start();
         }
         /// <summary>
         /// PreviewDone either chains into the rename or hides the progress bar. It also resets the
@@ -743,7 +748,7 @@ namespace elvaRa
                         break;
                     }
                 }
-                // The destination folder already ends in a backslash, from AddEndSlash in
+                // The destination folder already ends in a separator, from AddEndSlash in
                 // GetDestPath, so plain concatenation forms a valid path.
                 strDestFullpath = strDestPathOnly + strDestFileOnly;
                 listDestPaths.Items.Add(strDestFullpath);
@@ -823,10 +828,7 @@ namespace elvaRa
                 comp = StringComparison.CurrentCulture;
             }
             int numIterations = 1;
-            // "extension only" always uses this branch. In that mode "last" acts as a single
-            // replacement of the first match, which makes no difference for extensions that
-            // contain the search text once.
-            if (cboReplaceWhich.Text == "all" || cboReplaceWhich.Text == "first" || bFilenameOnly)
+            if (cboReplaceWhich.Text == "all" || cboReplaceWhich.Text == "first")
             {
                 if (cboReplaceWhich.Text == "all")
                 {
@@ -1251,11 +1253,10 @@ namespace elvaRa
             {
                 return "";
             }
-            // The check counts the dot together with the extension. With the default limit of 6,
-            // "song.jpeg" gives 9 - 4 = 5, which is below 6, so it keeps "jpeg". "x.abcde" gives 7
-            // - 1 = 6, so it is treated as having no extension. The longest extension recognised
-            // is therefore the limit minus 2 characters.
-            if (filename.Length - pos >= iMaxLenExt)
+            // Text after the last dot is an extension only when it is at most iMaxLenExt
+            // characters long. With the default limit of 6, "x.abcdef" keeps "abcdef" and
+            // "x.abcdefg" has no extension.
+            if (filename.Length - pos - 1 > iMaxLenExt)
             {
                 return "";
             }
@@ -1274,16 +1275,17 @@ namespace elvaRa
         public string StripPath(string fullpath)
         {
             string str;
-            // When there is no backslash, LastIndexOf returns -1, so the whole string is returned.
-            int pos = fullpath.LastIndexOf("\\");
+            // When there is no path separator, LastIndexOf returns -1, so the whole string is
+            // returned.
+            int pos = fullpath.LastIndexOf(Path.DirectorySeparatorChar);
             str = fullpath.Substring(pos + 1);
             return str;
         }
         public string StripFilename(string fullpath)
         {
             string str;
-            // The result keeps the trailing backslash, or is empty when there is no backslash.
-            int pos = fullpath.LastIndexOf("\\") + 1;
+            // The result keeps the trailing separator, or is empty when there is no separator.
+            int pos = fullpath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
             str = fullpath.Substring(0, pos);
             return str;
         }
@@ -1291,9 +1293,9 @@ namespace elvaRa
         {
             string str = dir;
             // The folder text must not be empty, because its last character is read.
-            if (dir.Substring(dir.Length - 1, 1) != "\\")
+            if (dir[dir.Length - 1] != Path.DirectorySeparatorChar)
             {
-                str = str + "\\";
+                str = str + Path.DirectorySeparatorChar;
             }
             return str;
         }
@@ -1510,15 +1512,15 @@ namespace elvaRa
         }
         private void butRemoveSelected_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < listSrc.Items.Count; i++)
+            for (int i = listSrc.Items.Count - 1; i >= 0; i--)
             {
                 if (listSrc.GetSelected(i))
                 {
                     listSrc.Items.RemoveAt(i);
                     listSrcPaths.Items.RemoveAt(i);
-                    // Removing an item shifts the later items down, so the same index is checked
-                    // again. Both lists lose the same index, which keeps them aligned.
-                    i--;
+                    // Going from the last item back, a removal moves no item that is still to be
+                    // checked (Mono keeps the selection by index). Both lists lose the same index,
+                    // which keeps them aligned.
                 }
             }
             bPreviewDone = false;
@@ -1594,9 +1596,8 @@ namespace elvaRa
                 DirectoryInfo tmpDir = new DirectoryInfo(arFilenames[i]);
                 if (tmpDir.Exists)
                 {
-                    // Dropped folders go through AddFolder. Their duplicates are skipped silently,
-                    // because that count is not added here.
-                    AddFolder(arFilenames[i]);
+                    // Dropped folders go through AddFolder, which returns their duplicates.
+                    iAlreadyInList += AddFolder(arFilenames[i]);
                 }
                 else if (!FileInList(arFilenames[i]))
                 {
@@ -1607,6 +1608,7 @@ namespace elvaRa
                     iAlreadyInList++;
                 }
             }
+            PromptAboutDuplicates(iAlreadyInList);
             AddDone();
         }
         private void CheckResolution()

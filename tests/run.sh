@@ -1,0 +1,8 @@
+#!/bin/sh
+# Builds the program and its tests, then runs the tests under Mono. The forms need a display:
+# DISPLAY must point at an X server (Xvfb will do).
+set -e
+cd "$(dirname "$0")"
+dotnet build Renamer.Tests.csproj
+mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
+    bin/Debug/net48/Renamer.Tests.dll --noresult
