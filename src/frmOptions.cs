@@ -452,9 +452,10 @@ namespace elvaRa
 
         private void butCancelOptions_Click(object sender, System.EventArgs e)
         {
-            // Hide rather than Close keeps the form instance for reuse by the owner. Changed
-            // controls keep their values until PopulateOptionsControls runs again.
-            this.FindForm().Hide();
+            // A dialog result hides the form and ends ShowDialog (under Mono, Hide alone does
+            // not), and keeps the form instance for reuse by the owner. Changed controls keep
+            // their values until PopulateOptionsControls runs again.
+            this.DialogResult = DialogResult.Cancel;
         }
 
         // Save Options Changes.
@@ -600,7 +601,7 @@ namespace elvaRa
 
             // Close this window.
 
-            this.FindForm().Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         // Change Default source folder.

@@ -52,6 +52,10 @@ namespace elvaRa.Tests
                         queSeen.Enqueue(text == null ? each.Text : (string)text.GetValue(each));
                     }
                     each.Invoke((MethodInvoker)delegate { answer(each); });
+                    while (each.Visible && !bStop)
+                    {
+                        Thread.Sleep(10);
+                    }
                 }
             }
         }

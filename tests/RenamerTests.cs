@@ -479,6 +479,26 @@ namespace elvaRa.Tests
         }
 
         [Test]
+        public void CancelledRenameSkipsTheFilesLeft()
+        {
+            MakeFile("a.txt");
+            MakeFile("xa.txt", "old");
+            MakeFile("b.txt");
+            Add("a.txt", "b.txt");
+            SetAdd("x", "beginning", "excluding extension");
+            using (new Dialogs(f =>
+            {
+                Click("butRename_Click");
+                Field<ToolStripMenuItem>(f, "skipThisFileToolStripMenuItem").PerformClick();
+            }))
+            {
+                Assert.That(Rename(), Is.EqualTo(new[] { " [skipped]", " [skipped]" }));
+            }
+            Assert.That(File.Exists(Path.Combine(strDir, "b.txt")), Is.True);
+            Assert.That(frm.butRename.Text, Is.EqualTo("&Rename"));
+        }
+
+        [Test]
         public void FileThatCannotBeRenamedIsReportedAndNotMovedUp()
         {
             MakeFile("a.txt");
@@ -493,16 +513,20 @@ namespace elvaRa.Tests
             Assert.That(frm.listDest.Items.Count, Is.EqualTo(0));
         }
 
-        [Test]
+        [Test, Timeout(30000)]
         public void SavedOptionsAreAppliedAndReadOnTheNextStart()
         {
-            frmOptions options = frm.frmOptionsForm;
-            options.PopulateOptionsControls();
-            Field<RadioButton>(options, "radSkip").Checked = true;
-            Field<CheckBox>(options, "chkAddInfo").Checked = false;
-            Field<TextBox>(options, "txtMaxLenExt").Text = "150";
-            Field<TextBox>(options, "txtWordSeparator").Text = "_";
-            Call(options, "butSaveOptions_Click", options, EventArgs.Empty);
+            using (new Dialogs(f =>
+            {
+                Field<RadioButton>(f, "radSkip").Checked = true;
+                Field<CheckBox>(f, "chkAddInfo").Checked = false;
+                Field<TextBox>(f, "txtMaxLenExt").Text = "150";
+                Field<TextBox>(f, "txtWordSeparator").Text = "_";
+                Field<Button>(f, "butSaveOptions").PerformClick();
+            }))
+            {
+                Click("optionsToolStripMenuItem_Click");
+            }
             Assert.That(frm.iExistsAction, Is.EqualTo(frmMain.ACTION_SKIP));
             Assert.That(frm.bAddInfo, Is.False);
 
@@ -529,26 +553,45 @@ namespace elvaRa.Tests
             Assert.That(PreviewOne("x-of-the.txt"), Is.EqualTo("X-of-The.txt"));
         }
 
-        [Test]
+        [Test, Timeout(30000)]
         public void SmallWordsSavedWithOkAreInEffectAfterTheNextStart()
         {
             string strWords = Path.Combine(strDir, "words.txt");
             File.WriteAllLines(strWords, new[] { "of" });
             Registry.LocalMachine.OpenSubKey(frmOptions.KEY, true).SetValue(frmOptions.EXCLUDE_VALUE, strWords);
-            frmCaseSettings caseForm = frm.frmCaseForm;
-            caseForm.LoadControls();
-            Field<TextBox>(caseForm, "txtNewWord").Text = " ";
-            Call(caseForm, "butAddWord_Click", caseForm, EventArgs.Empty);
-            Field<TextBox>(caseForm, "txtNewWord").Text = "Road";
-            Call(caseForm, "butAddWord_Click", caseForm, EventArgs.Empty);
-            caseForm.chkSmallWordFirst.Checked = false;
-            Call(caseForm, "butOK_Click", caseForm, EventArgs.Empty);
+            using (new Dialogs(f =>
+            {
+                foreach (string each in new[] { " ", "Road" })
+                {
+                    Field<TextBox>(f, "txtNewWord").Text = each;
+                    Field<Button>(f, "butAddWord").PerformClick();
+                }
+                ((frmCaseSettings)f).chkSmallWordFirst.Checked = false;
+                Field<Button>(f, "butOK").PerformClick();
+            }))
+            {
+                Click("butSmallWordsSettings_Click");
+            }
             Assert.That(File.ReadAllLines(strWords), Is.EqualTo(new[] { "of", "Road" }));
 
             frm.Dispose();
             frm = new frmMain();
             frm.chkCase.Checked = true;
             Assert.That(PreviewOne("of the road.txt"), Is.EqualTo("of The road.txt"));
+        }
+
+        [Test, Timeout(30000)]
+        public void CancelledSmallWordsAreNotKept()
+        {
+            using (new Dialogs(f =>
+            {
+                Field<ListBox>(f, "listSmallWords").Items.Clear();
+                Field<Button>(f, "butCancel").PerformClick();
+            }))
+            {
+                Click("butSmallWordsSettings_Click");
+            }
+            Assert.That(Items(frm.frmCaseForm.listSmallWords), Does.Contain("the"));
         }
 
         [Test]
