@@ -79,8 +79,13 @@ namespace elvaRa
                 frmMainForm.iThisExistsAction = frmMainForm.iExistsAction;
                 if (frmMainForm.iExistsAction == frmMain.ACTION_ASK)
                 {
-                    frmMainForm.frmExistsActionForm.SetFormValues();
-                    DialogResult result = frmMainForm.frmExistsActionForm.ShowDialog();
+                    DialogResult result = DialogResult.Cancel;
+                    // The dialog is shown on the thread that made the forms.
+                    frmMainForm.Invoke((MethodInvoker)delegate
+                    {
+                        frmMainForm.frmExistsActionForm.SetFormValues();
+                        result = frmMainForm.frmExistsActionForm.ShowDialog();
+                    });
                     if (result == DialogResult.OK)
                     {
                         frmMainForm.iThisExistsAction = frmMain.ACTION_OW;

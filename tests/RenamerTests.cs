@@ -122,8 +122,20 @@ namespace elvaRa.Tests
             {
                 frm.prevThread.Join();
             }
-            frm.renameThread.Join();
+            WaitForRename();
             return Items(frm.listDestInfo);
+        }
+
+        /// <summary>
+        /// The rename thread shows the exists dialog through this thread, so it keeps pumping.
+        /// </summary>
+        private void WaitForRename()
+        {
+            while (frm.renameThread.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         private void SetReplace(string strSearch, string strWith, string strWhich, string strExtension)
@@ -400,7 +412,7 @@ namespace elvaRa.Tests
             Assert.That(Items(frm.listInfo), Is.EqualTo(new[] { " [ok]", " [ok]" }));
 
             Click("butUndo_Click");
-            frm.renameThread.Join();
+            WaitForRename();
             Assert.That(Directory.GetFiles(strDir).Select(Path.GetFileName), Is.EquivalentTo(new[] { "a.txt", "b.txt" }));
             Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "b.txt" }));
             Assert.That(frm.butRename.Text, Is.EqualTo("&Rename"));
