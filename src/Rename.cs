@@ -71,10 +71,7 @@ namespace elvaRa
                 return " [skipped]";
             }
             string strInfo = " [ok]";
-            // The paths are compared ignoring case, as Windows paths are, so a change of case
-            // alone is no clash.
-            bool bSameFile = String.Compare(frmMainForm.strSrcFullpath, frmMainForm.strDestFullpath, true) == 0;
-            if (!bSameFile && File.Exists(frmMainForm.strDestFullpath))
+            if (TargetIsAnotherFile())
             {
                 frmMainForm.iThisExistsAction = frmMainForm.iExistsAction;
                 if (frmMainForm.iExistsAction == frmMain.ACTION_ASK)
@@ -113,8 +110,7 @@ namespace elvaRa
                 }
                 // A name typed by hand may be the source again, or a file the user agreed to
                 // overwrite.
-                bSameFile = String.Compare(frmMainForm.strSrcFullpath, frmMainForm.strDestFullpath, true) == 0;
-                if (!bSameFile && File.Exists(frmMainForm.strDestFullpath))
+                if (TargetIsAnotherFile())
                 {
                     strInfo = " [overwritten]";
                 }
@@ -146,6 +142,16 @@ namespace elvaRa
                 return " [error: " + e.Message + "]";
             }
             return strInfo;
+        }
+
+        /// <summary>
+        /// True when the target exists and is not the source itself. The paths are compared
+        /// ignoring case, as Windows paths are, so a change of case alone is no clash.
+        /// </summary>
+        private bool TargetIsAnotherFile()
+        {
+            return String.Compare(frmMainForm.strSrcFullpath, frmMainForm.strDestFullpath, true) != 0
+                && File.Exists(frmMainForm.strDestFullpath);
         }
     }
 }
