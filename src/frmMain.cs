@@ -262,15 +262,15 @@ namespace elvaRa
         {
             // listSrcPaths holds the full paths and listSrc shows the same entries, at the same
             // index, either with or without the path. Every add and remove must update both lists
-            // together.
-            listSrcPaths.Items.Add(strPath);
+            // together. A sorted path list puts the file at its own place, given back by Add.
+            int iIndex = listSrcPaths.Items.Add(strPath);
             if (chkShowPaths.Checked)
             {
-                listSrc.Items.Add(strPath);
+                listSrc.Items.Insert(iIndex, strPath);
             }
             else
             {
-                listSrc.Items.Add(StripPath(strPath));
+                listSrc.Items.Insert(iIndex, StripPath(strPath));
             }
             // Any change to the source list invalidates the last preview.
             bPreviewDone = false;
@@ -622,6 +622,7 @@ namespace elvaRa
                 bDoUndo = false;
                 listSrc.Items.Clear();
                 listSrcPaths.Items.Clear();
+                listSrcPaths.Sorted = bSorted;
                 foreach (string each in listDestPaths.Items)
                 {
                     listSrcPaths.Items.Add(each);
@@ -1948,6 +1949,9 @@ namespace elvaRa
             }
             listSrc.Items.Clear();
             listSrcPaths.Items.Clear();
+            // The swapped lists must keep their pairs, so the sources are not sorted until the
+            // undo is done.
+            listSrcPaths.Sorted = false;
             foreach (string dest in listDestPaths.Items)
             {
                 listSrcPaths.Items.Add(dest);
@@ -2119,17 +2123,13 @@ namespace elvaRa
             {
                 return;
             }
-            // Each click switches sorting on or off. The visible list and the hidden path list get
-            // the same setting.
+            // Each click switches sorting on or off. Only the hidden path list is sorted and the
+            // visible list is rebuilt from it, so both keep the same order. The preview is then
+            // stale, and the next one is made in the new order.
             bSorted = !bSorted;
-            listSrc.Sorted = bSorted;
             listSrcPaths.Sorted = bSorted;
-            if (listDest.Items.Count <= 0)
-            {
-                return;
-            }
-            listDest.Sorted = bSorted;
-            listDestPaths.Sorted = bSorted;
+            ClearDestLists();
+            ProcessShowPathsCheckbox();
         }
         #region build version
         public void SetColorTheme()

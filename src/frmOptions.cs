@@ -31,7 +31,7 @@ namespace elvaRa
         
         // Default folder.
         
-        public const string DEFAULT_DIR = @"C:\";                             // Default dir to show generally.
+        public static readonly string DEFAULT_DIR = Environment.GetFolderPath(Environment.SpecialFolder.Personal);  // Default dir to show generally.
 
         // Designer Fields.
 

@@ -162,6 +162,8 @@ namespace elvaRa.Tests
             Assert.That(frm.bAddRecursively, Is.True);
             RegistryKey key = Registry.LocalMachine.OpenSubKey(frmOptions.KEY);
             Assert.That(key.GetValue(frmOptions.EXISTS_VALUE), Is.EqualTo(2));
+            Assert.That(key.GetValue(frmOptions.DEFSRCDIR_VALUE), Is.EqualTo(Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
+            Assert.That(Directory.Exists(frm.strDefSrcDir), Is.True);
             Assert.That(Items(frm.frmCaseForm.listSmallWords), Does.Contain("the"));
         }
 
@@ -248,12 +250,35 @@ namespace elvaRa.Tests
         }
 
         [Test]
-        public void SortOrdersTheShownAndTheFullPathsAlike()
+        public void SortOrdersTheShownAndTheFullPathsAlikeAndKeepsEachFileItsNewName()
         {
-            Add("b.txt", "a.txt");
+            string strSub = Path.Combine("sub", "ba.txt");
+            MakeFile("a.txt");
+            MakeFile(strSub);
+            Add("c.txt", strSub, "a.txt");
+            SetReplace("a", "z", "all", "excluding extension");
+            Preview();
             Click("butSort_Click");
-            Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "b.txt" }));
-            Assert.That(Items(frm.listSrcPaths)[0], Is.EqualTo(Path.Combine(strDir, "a.txt")));
+            Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "c.txt", "ba.txt" }));
+            Assert.That(frm.listDest.Items.Count, Is.EqualTo(0));
+
+            frm.listSrc.SetSelected(1, true);
+            Click("butRemoveSelected_Click");
+            Add("b.txt");
+            Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "b.txt", "ba.txt" }));
+            frm.listSrc.ClearSelected();
+            frm.listSrc.SetSelected(1, true);
+            Click("butRemoveSelected_Click");
+            Assert.That(Items(frm.listSrcPaths), Is.EqualTo(new[] { Path.Combine(strDir, "a.txt"), Path.Combine(strDir, strSub) }));
+
+            Rename();
+            Assert.That(File.ReadAllText(Path.Combine(strDir, "z.txt")), Is.EqualTo("a.txt"));
+            Assert.That(File.ReadAllText(Path.Combine(strDir, "sub", "bz.txt")), Is.EqualTo(strSub));
+            Click("butUndo_Click");
+            WaitForRename();
+            Assert.That(File.ReadAllText(Path.Combine(strDir, "a.txt")), Is.EqualTo("a.txt"));
+            Assert.That(File.ReadAllText(Path.Combine(strDir, strSub)), Is.EqualTo(strSub));
+            Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "ba.txt" }));
         }
 
         [Test]
