@@ -37,21 +37,26 @@ namespace elvaRa
                     {
                         frmMainForm.strDestFullpath = frmMainForm.strSrcFullpath;
                     }
-                    frmMainForm.listDestPaths.Items[i] = frmMainForm.strDestFullpath;
-                    if (frmMainForm.chkShowPaths.Checked)
+                    // The lists are changed on the forms' thread, as Mono's controls are not
+                    // thread-safe.
+                    frmMainForm.Invoke((MethodInvoker)delegate
                     {
-                        frmMainForm.listDest.Items.Add(frmMainForm.strDestFullpath);
-                    }
-                    else
-                    {
-                        frmMainForm.listDest.Items.Add(frmMainForm.StripPath(frmMainForm.strDestFullpath));
-                    }
-                    frmMainForm.listDestInfo.Items.Add(strInfo);
-                    if (frmMainForm.bAddInfo)
-                    {
-                        frmMainForm.listInfo.Items.Add(strInfo);
-                    }
-                    frmMainForm.progRename.PerformStep();
+                        frmMainForm.listDestPaths.Items[i] = frmMainForm.strDestFullpath;
+                        if (frmMainForm.chkShowPaths.Checked)
+                        {
+                            frmMainForm.listDest.Items.Add(frmMainForm.strDestFullpath);
+                        }
+                        else
+                        {
+                            frmMainForm.listDest.Items.Add(frmMainForm.StripPath(frmMainForm.strDestFullpath));
+                        }
+                        frmMainForm.listDestInfo.Items.Add(strInfo);
+                        if (frmMainForm.bAddInfo)
+                        {
+                            frmMainForm.listInfo.Items.Add(strInfo);
+                        }
+                        frmMainForm.progRename.PerformStep();
+                    });
                 }
             }
             finally

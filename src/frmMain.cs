@@ -106,7 +106,7 @@ namespace elvaRa
             InitializeComponent();
             InitializeToolTip();
 
-            // This little bugger lets the background Add/Rename/Preview threads change controls' properties.
+            // This little bugger lets the background Add/Rename/Preview threads read controls' properties; they change them through Invoke.
             CheckForIllegalCrossThreadCalls = false;
 
             progRename.Visible = false;
@@ -249,6 +249,13 @@ namespace elvaRa
         }
         public void AddDone()
         {
+            // The worker threads call this and the helpers below; the controls are changed on
+            // the form's thread, as Mono's are not thread-safe.
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)AddDone);
+                return;
+            }
             // The stop flag is cleared for the next add, and the preview is marked stale because
             // the list has changed.
             bStopAdd = false;
@@ -260,6 +267,11 @@ namespace elvaRa
         }
         private void AddSrcFile(string strPath)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(AddSrcFile), strPath);
+                return;
+            }
             // listSrcPaths holds the full paths and listSrc shows the same entries, at the same
             // index, either with or without the path. Every add and remove must update both lists
             // together. A sorted path list puts the file at its own place, given back by Add.
@@ -342,6 +354,11 @@ namespace elvaRa
         }
         private void IncrementAddStatus()
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)IncrementAddStatus);
+                return;
+            }
             if (lblAdded.Text.Length <= 0)
             {
                 lblAdded.Text = "0";
@@ -403,6 +420,11 @@ namespace elvaRa
         }
         private void PromptAboutDuplicates(int numAlreadyInList)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<int>(PromptAboutDuplicates), numAlreadyInList);
+                return;
+            }
             if (!bDontPromptDuplicates)
             {
                 if (numAlreadyInList > 0)
@@ -610,6 +632,11 @@ namespace elvaRa
         }
         public void OperationDone()
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)OperationDone);
+                return;
+            }
             butRename.Text = "&Rename";
             this.Cursor = Cursors.Default;
             DisableEnableControls(true);
@@ -650,6 +677,11 @@ namespace elvaRa
         /// </summary>
         public void PreviewDone()
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)PreviewDone);
+                return;
+            }
             bCanDrop = true;
             bPreviewDone = true;
             bStopPreview = false;
@@ -698,10 +730,13 @@ namespace elvaRa
             {
                 return;
             }
-            ClearDestLists();
-            progRename.Maximum = listSrcPaths.Items.Count;
-            progRename.Value = progRename.Minimum;
-            progRename.Visible = true;
+            Invoke((MethodInvoker)delegate
+            {
+                ClearDestLists();
+                progRename.Maximum = listSrcPaths.Items.Count;
+                progRename.Value = progRename.Minimum;
+                progRename.Visible = true;
+            });
 
             for (int i = 0; i < listSrcPaths.Items.Count; i++)
             {
@@ -752,20 +787,23 @@ namespace elvaRa
                 // The destination folder already ends in a separator, from AddEndSlash in
                 // GetDestPath, so plain concatenation forms a valid path.
                 strDestFullpath = strDestPathOnly + strDestFileOnly;
-                listDestPaths.Items.Add(strDestFullpath);
-                // Empty info lines keep listDestInfo and listInfo aligned by index with
-                // listDestPaths.
-                listDestInfo.Items.Add("");
-                listInfo.Items.Add("");
-                if (chkShowPaths.Checked)
+                Invoke((MethodInvoker)delegate
                 {
-                    listDest.Items.Add(strDestFullpath);
-                }
-                else
-                {
-                    listDest.Items.Add(strDestFileOnly);
-                }
-                progRename.PerformStep();
+                    listDestPaths.Items.Add(strDestFullpath);
+                    // Empty info lines keep listDestInfo and listInfo aligned by index with
+                    // listDestPaths.
+                    listDestInfo.Items.Add("");
+                    listInfo.Items.Add("");
+                    if (chkShowPaths.Checked)
+                    {
+                        listDest.Items.Add(strDestFullpath);
+                    }
+                    else
+                    {
+                        listDest.Items.Add(strDestFileOnly);
+                    }
+                    progRename.PerformStep();
+                });
             }
             PreviewDone();
         }
@@ -1984,14 +2022,21 @@ namespace elvaRa
                 Thread.Sleep(50);
                 // Each worker is told to stop and then joined, so no add or rename is left running
                 // while the form closes.
-                addThread.Join();
+                while (!addThread.Join(10))
+                {
+                    // The worker changes controls through Invoke, which this thread must serve.
+                    Application.DoEvents();
+                }
             }
             if (renameThread != null && renameThread.IsAlive)
             {
                 bStopRename = true;
                 this.Cursor = Cursors.WaitCursor;
                 Thread.Sleep(50);
-                renameThread.Join();
+                while (!renameThread.Join(10))
+                {
+                    Application.DoEvents();
+                }
             }
             Application.Exit();
         }

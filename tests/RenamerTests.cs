@@ -100,7 +100,7 @@ namespace elvaRa.Tests
         private string[] Preview()
         {
             Click("butPreview_Click");
-            frm.prevThread.Join();
+            Wait(frm.prevThread);
             return Items(frm.listDest);
         }
 
@@ -119,22 +119,27 @@ namespace elvaRa.Tests
             Click("butRename_Click");
             if (frm.prevThread != null)
             {
-                frm.prevThread.Join();
+                Wait(frm.prevThread);
             }
             WaitForRename();
             return Items(frm.listDestInfo);
         }
 
         /// <summary>
-        /// The rename thread shows the exists dialog through this thread, so it keeps pumping.
+        /// The workers change the controls through this thread, so it keeps pumping.
         /// </summary>
-        private void WaitForRename()
+        private static void Wait(Thread thread)
         {
-            while (frm.renameThread.IsAlive)
+            while (thread.IsAlive)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        private void WaitForRename()
+        {
+            Wait(frm.renameThread);
         }
 
         private void SetReplace(string strSearch, string strWith, string strWhich, string strExtension)
@@ -225,7 +230,7 @@ namespace elvaRa.Tests
             using (Dialogs dialogs = new Dialogs())
             {
                 Call(frm, "listSrc_DragDrop", frm.listSrc, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
-                frm.addThread.Join();
+                Wait(frm.addThread);
                 Assert.That(dialogs.WaitForOne(), Does.StartWith("2 files were not added"));
             }
             Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "c.txt" }));
@@ -401,7 +406,7 @@ namespace elvaRa.Tests
             Assert.That(frm.prevThread.IsAlive, Is.True);
             Assert.That(frm.butPreview.Text, Is.EqualTo("Cancel"));
             Click("butPreview_Click");
-            frm.prevThread.Join();
+            Wait(frm.prevThread);
             Assert.That(frm.listDest.Items.Count, Is.LessThan(3000));
             Assert.That(frm.butPreview.Text, Is.EqualTo("&Preview"));
         }
