@@ -121,7 +121,7 @@ namespace elvaRa.Tests
             {
                 Wait(frm.prevThread);
             }
-            WaitForRename();
+            Wait(frm.renameThread);
             return Items(frm.listDestInfo);
         }
 
@@ -135,11 +135,6 @@ namespace elvaRa.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-        }
-
-        private void WaitForRename()
-        {
-            Wait(frm.renameThread);
         }
 
         private void SetReplace(string strSearch, string strWith, string strWhich, string strExtension)
@@ -280,7 +275,7 @@ namespace elvaRa.Tests
             Assert.That(File.ReadAllText(Path.Combine(strDir, "z.txt")), Is.EqualTo("a.txt"));
             Assert.That(File.ReadAllText(Path.Combine(strDir, "sub", "bz.txt")), Is.EqualTo(strSub));
             Click("butUndo_Click");
-            WaitForRename();
+            Wait(frm.renameThread);
             Assert.That(File.ReadAllText(Path.Combine(strDir, "a.txt")), Is.EqualTo("a.txt"));
             Assert.That(File.ReadAllText(Path.Combine(strDir, strSub)), Is.EqualTo(strSub));
             Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "ba.txt" }));
@@ -441,7 +436,7 @@ namespace elvaRa.Tests
             Assert.That(Items(frm.listInfo), Is.EqualTo(new[] { " [ok]", " [ok]" }));
 
             Click("butUndo_Click");
-            WaitForRename();
+            Wait(frm.renameThread);
             Assert.That(Directory.GetFiles(strDir).Select(Path.GetFileName), Is.EquivalentTo(new[] { "a.txt", "b.txt" }));
             Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "b.txt" }));
             Assert.That(frm.butRename.Text, Is.EqualTo("&Rename"));
