@@ -9,7 +9,8 @@ namespace elvaRa.Tests
 {
     /// <summary>
     /// Answers the dialogs that the program shows while it is in use: each visible form other
-    /// than frmMain is handed to the answer on its own thread. A message box is closed by default
+    /// than frmMain is handed to the answer on its own thread, once its window is made (until then
+    /// Mono's Invoke runs the answer on the calling thread). A message box is closed by default
     /// and its text kept for WaitForOne.
     /// </summary>
     internal sealed class Dialogs : IDisposable
@@ -44,7 +45,7 @@ namespace elvaRa.Tests
                 {
                     continue;
                 }
-                foreach (Form each in arForms.Where(f => !(f is frmMain) && f.Visible))
+                foreach (Form each in arForms.Where(f => !(f is frmMain) && f.Visible && f.InvokeRequired))
                 {
                     FieldInfo text = each.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     lock (queSeen)
