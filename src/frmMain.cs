@@ -1692,6 +1692,26 @@ namespace elvaRa
         }
         private void frmMain_Closing(object sender, FormClosingEventArgs e)
         {
+            // A running add or preview is told to stop and joined while its Invoke calls are
+            // served, so no worker reaches the controls after the window has gone.
+            if (addThread != null && addThread.IsAlive)
+            {
+                bStopAdd = true;
+                while (!addThread.Join(10))
+                {
+                    Application.DoEvents();
+                }
+            }
+            if (prevThread != null && prevThread.IsAlive)
+            {
+                // A stopped preview must not go on into the rename that Rename chained to it.
+                bDoRenameAfterPreview = false;
+                bStopPreview = true;
+                while (!prevThread.Join(10))
+                {
+                    Application.DoEvents();
+                }
+            }
             // The rename thread is stopped only when both threads have been created. It is given
             // 50 ms to see bStopRename before it is aborted.
             if (renameThread != null && prevThread != null)

@@ -407,6 +407,29 @@ namespace elvaRa.Tests
         }
 
         [Test]
+        public void ClosingTheWindowStopsARunningAddOrPreviewFirst()
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                MakeFile(Path.Combine("many", "f" + i));
+            }
+            frm.Show();
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(strDir, "many") });
+            Call(frm, "listSrc_DragDrop", frm.listSrc, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+            frm.Close();
+            Assert.That(frm.addThread.IsAlive, Is.False);
+            Assert.That(frm.listSrcPaths.Items.Count, Is.LessThan(300));
+
+            frm = new frmMain();
+            Add(Enumerable.Range(0, 3000).Select(i => "f" + i).ToArray());
+            frm.Show();
+            Click("butRename_Click");
+            frm.Close();
+            Assert.That(frm.prevThread.IsAlive, Is.False);
+            Assert.That(frm.renameThread, Is.Null);
+        }
+
+        [Test]
         public void InvalidCharactersStopPreviewAndRenameWithAMessage()
         {
             MakeFile("a.txt");
