@@ -1697,20 +1697,14 @@ namespace elvaRa
             if (addThread != null && addThread.IsAlive)
             {
                 bStopAdd = true;
-                while (!addThread.Join(10))
-                {
-                    Application.DoEvents();
-                }
+                WaitServingInvoke(addThread);
             }
             if (prevThread != null && prevThread.IsAlive)
             {
                 // A stopped preview must not go on into the rename that Rename chained to it.
                 bDoRenameAfterPreview = false;
                 bStopPreview = true;
-                while (!prevThread.Join(10))
-                {
-                    Application.DoEvents();
-                }
+                WaitServingInvoke(prevThread);
             }
             // The rename thread is stopped only when both threads have been created. It is given
             // 50 ms to see bStopRename before it is aborted.
@@ -2042,23 +2036,27 @@ namespace elvaRa
                 Thread.Sleep(50);
                 // Each worker is told to stop and then joined, so no add or rename is left running
                 // while the form closes.
-                while (!addThread.Join(10))
-                {
-                    // The worker changes controls through Invoke, which this thread must serve.
-                    Application.DoEvents();
-                }
+                WaitServingInvoke(addThread);
             }
             if (renameThread != null && renameThread.IsAlive)
             {
                 bStopRename = true;
                 this.Cursor = Cursors.WaitCursor;
                 Thread.Sleep(50);
-                while (!renameThread.Join(10))
-                {
-                    Application.DoEvents();
-                }
+                WaitServingInvoke(renameThread);
             }
             Application.Exit();
+        }
+        /// <summary>
+        /// Joins a worker that changes controls through Invoke, which this thread must serve
+        /// while it waits.
+        /// </summary>
+        private void WaitServingInvoke(Thread worker)
+        {
+            while (!worker.Join(10))
+            {
+                Application.DoEvents();
+            }
         }
         private void clearAllFilesToolStripMenuItem_Click(object sender, EventArgs e)
         {
