@@ -64,7 +64,7 @@ namespace elvaRa
         public string strDefSrcDir;
         public string strRedirectDir;
         public DialogResult resultSrcFiles;
-        public DragEventArgs dragEvtArgs;
+        public string[] arDroppedFilenames;
 
         public string strSrcFullpath;
         public string strSrcPathOnly;
@@ -351,6 +351,7 @@ namespace elvaRa
             selectAllFilesToolStripMenuItem.Enabled = bWhich;
             clearAllFilesToolStripMenuItem.Enabled = bWhich;
             undoToolStripMenuItem.Enabled = bWhich;
+            butUndo.Enabled = bWhich;
         }
         private void IncrementAddStatus()
         {
@@ -629,6 +630,7 @@ namespace elvaRa
             selectAllFilesToolStripMenuItem.Enabled = bWhich;
             optionsToolStripMenuItem.Enabled = bWhich;
             butPreview.Enabled = bWhich;
+            DisableEnableListChangeControls(bWhich);
         }
         public void OperationDone()
         {
@@ -710,6 +712,18 @@ namespace elvaRa
             selectAllFilesToolStripMenuItem.Enabled = bWhich;
             optionsToolStripMenuItem.Enabled = bWhich;
             butRename.Enabled = bWhich;
+            DisableEnableListChangeControls(bWhich);
+        }
+        /// <summary>
+        /// Clear All, Sort and Undo change the lists that a running preview or rename reads.
+        /// </summary>
+        private void DisableEnableListChangeControls(bool bWhich)
+        {
+            butClearAll.Enabled = bWhich;
+            clearAllFilesToolStripMenuItem.Enabled = bWhich;
+            butSort.Enabled = bWhich;
+            butUndo.Enabled = bWhich;
+            undoToolStripMenuItem.Enabled = bWhich;
         }
         /// <summary>
         /// Clearing the destination lists always invalidates the preview.
@@ -1602,7 +1616,8 @@ namespace elvaRa
         }
         private void listSrc_DragDrop(object sender, DragEventArgs e)
         {
-            dragEvtArgs = e;
+            // The dropped names are read here, while the drop lasts; its data is not kept after.
+            arDroppedFilenames = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             StartDragThread();
         }
         private void StartDragThread()
@@ -1626,9 +1641,8 @@ namespace elvaRa
         }
         private void DoDragDrop()
         {
-            // The drag arguments are stored in a field by the drop handler and read here on the
-            // add thread.
-            string[] arFilenames = (string[])dragEvtArgs.Data.GetData(DataFormats.FileDrop, false);
+            // The names were read by the drop handler and are taken here on the add thread.
+            string[] arFilenames = arDroppedFilenames;
             int iAlreadyInList = 0;
             for (int i = 0; i < arFilenames.Length; i++)
             {
@@ -1854,8 +1868,11 @@ namespace elvaRa
             if (cboCaseType.Text == "all lowercase" || cboCaseType.Text == "ALL UPPERCASE")
             {
                 // Lower and upper case have no use for excluded words. The user's choice is saved
-                // here and restored when First Letter Capital is picked again.
-                bPreviousChkExcludeSmallState = chkExcludeSmallWords.Checked;
+                // here, when leaving First Letter Capital, and restored when it is picked again.
+                if (chkExcludeSmallWords.Enabled)
+                {
+                    bPreviousChkExcludeSmallState = chkExcludeSmallWords.Checked;
+                }
                 chkExcludeSmallWords.Checked = false;
                 chkExcludeSmallWords.Enabled = false;
                 butSmallWordsSettings.Enabled = false;
@@ -2258,6 +2275,7 @@ namespace elvaRa
             cListText = Color.Black;
             cBoxesBG = Color.DimGray;
             cBoxesText = Color.White;            
+            cButtonText = Color.Black;
         }
         private void defaultgrayWhiteToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -496,9 +496,15 @@ namespace elvaRa
                 theExistsAction = 0;
             }
 
-            // If the key cannot be opened, ourRegistryKey is null and each SetValue throws. The
-            // catches only log to the console, so the window still closes as if the save had
-            // worked.
+            // If the key cannot be opened, nothing can be saved: the user is told and the window
+            // stays open.
+            if (ourRegistryKey == null)
+            {
+                MessageBox.Show("The options could not be saved, because the registry key\n" +
+                    KEY + " cannot be opened.", "Options not saved",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             try
             {
                 // Save.
@@ -553,11 +559,13 @@ namespace elvaRa
                     MaxLenTmp = "6";
                 }
                 
-                // Empty text falls back to "6"; any non-numeric text makes Convert.ToInt32 throw,
-                // which lands in the catch below and skips saving the extension length, the word
-                // separator and the key close. The four check box values above are already written
-                // by then.
-                int iMaxLen = Convert.ToInt32(MaxLenTmp);
+                // Empty or non-numeric text falls back to 6, so the word separator below is still
+                // saved and the key closed.
+                int iMaxLen;
+                if (!Int32.TryParse(MaxLenTmp, out iMaxLen))
+                {
+                    iMaxLen = 6;
+                }
 
                 // The stored length is clamped to 1..99, matching the help text and the
                 // two-character MaxLength of the text box. For example, "0" is saved as 1 and a
@@ -739,8 +747,9 @@ namespace elvaRa
                     // Word Separator.
                     subKey1.SetValue(WORD_SEP_VALUE, " ");
 
-                    // Close the registry key.
+                    // Close the registry keys.
                     subKey1.Close();
+                    softwareKey.Close();
                 }
                 catch (Exception e1)
                 {
@@ -848,6 +857,7 @@ namespace elvaRa
                 {
                     ourRegistryKey.SetValue(EXISTS_VALUE, 2);
                     ourRegistryKey.Close();
+                    return 2;
                 }
             }
             catch (Exception e1)
@@ -1197,13 +1207,13 @@ namespace elvaRa
             // Retrieve the program's registry key for storing options.
 
             RegistryKey ourRegistryKey = Registry.LocalMachine.OpenSubKey(KEY, true);
-            // The key is not closed on this path.
             if (ourRegistryKey == null)
             {
                 return "";
             }
 
             Object strValue = ourRegistryKey.GetValue(strValueName);
+            ourRegistryKey.Close();
             if (strValue == null)
             {
                 return "";
@@ -1227,11 +1237,13 @@ namespace elvaRa
             // An empty name is refused. An empty name would target the key's default value.
             if (strValueName.Length <= 0)
             {
+                ourRegistryKey.Close();
                 return;
             }
 
             // Set the value.
             ourRegistryKey.SetValue(strValueName, strValue);
+            ourRegistryKey.Close();
         }
 
         private void InitializeToolTip()

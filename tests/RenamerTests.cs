@@ -126,6 +126,15 @@ namespace elvaRa.Tests
         }
 
         /// <summary>
+        /// Whether Clear All, Sort or Undo can be clicked, which must not be while a preview or
+        /// rename reads the lists.
+        /// </summary>
+        private bool ListsCanBeChanged()
+        {
+            return frm.butClearAll.Enabled || frm.butSort.Enabled || Field<Button>(frm, "butUndo").Enabled;
+        }
+
+        /// <summary>
         /// The workers change the controls through this thread, so it keeps pumping.
         /// </summary>
         private static void Wait(Thread thread)
@@ -400,6 +409,7 @@ namespace elvaRa.Tests
             Click("butPreview_Click");
             Assert.That(frm.prevThread.IsAlive, Is.True);
             Assert.That(frm.butPreview.Text, Is.EqualTo("Cancel"));
+            Assert.That(ListsCanBeChanged(), Is.False);
             Click("butPreview_Click");
             Wait(frm.prevThread);
             Assert.That(frm.listDest.Items.Count, Is.LessThan(3000));
@@ -459,6 +469,7 @@ namespace elvaRa.Tests
             Assert.That(Items(frm.listInfo), Is.EqualTo(new[] { " [ok]", " [ok]" }));
 
             Click("butUndo_Click");
+            Assert.That(ListsCanBeChanged(), Is.False);
             Wait(frm.renameThread);
             Assert.That(Directory.GetFiles(strDir).Select(Path.GetFileName), Is.EquivalentTo(new[] { "a.txt", "b.txt" }));
             Assert.That(Items(frm.listSrc), Is.EqualTo(new[] { "a.txt", "b.txt" }));
