@@ -349,9 +349,7 @@ namespace elvaRa
         {
             panTopButtons.Enabled = bWhich;
             selectAllFilesToolStripMenuItem.Enabled = bWhich;
-            clearAllFilesToolStripMenuItem.Enabled = bWhich;
-            undoToolStripMenuItem.Enabled = bWhich;
-            butUndo.Enabled = bWhich;
+            DisableEnableListChangeControls(bWhich);
         }
         private void IncrementAddStatus()
         {
@@ -715,7 +713,7 @@ namespace elvaRa
             DisableEnableListChangeControls(bWhich);
         }
         /// <summary>
-        /// Clear All, Sort and Undo change the lists that a running preview or rename reads.
+        /// Clear All, Sort and Undo change the lists that a running add, preview or rename uses.
         /// </summary>
         private void DisableEnableListChangeControls(bool bWhich)
         {
