@@ -63,12 +63,12 @@ namespace elvaRa
 
         private void butSkip_Click(object sender, EventArgs e)
         {            
-            ProcessAlwaysUseCheckbox(0);
+            ProcessAlwaysUseCheckbox(frmMain.ACTION_SKIP);
         }
 
         private void butOverwrite_Click(object sender, EventArgs e)
         {
-            ProcessAlwaysUseCheckbox(1);
+            ProcessAlwaysUseCheckbox(frmMain.ACTION_OW);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace elvaRa
         /// <summary>
         /// This equals ACTION_ASK, so by default the user is asked what to do when a target exists.
         /// </summary>
-        public const int ACTION_DEFAULT = 2;
+        public const int ACTION_DEFAULT = ACTION_ASK;
         public const int ACTION_RENAME = 3;
         public const int ACTION_CANCEL = 4;
         public const int THEME_DEFAULT = 0;
@@ -156,14 +156,14 @@ namespace elvaRa
             diagSrcDir.SelectedPath = strDefSrcDir;
             diagSrcFile.InitialDirectory = strDefSrcDir;
             diagDestDir.SelectedPath = strDefSrcDir;
-            bDontPromptDuplicates = frmOptionsForm.GetBoolOption("DontPromptDuplicates", false);
+            bDontPromptDuplicates = frmOptionsForm.GetBoolOption(frmOptions.DUPLICATES_VALUE, false);
 
             // if changing the AddInfo control (which shows the status of the replace/end/trim/etc control)
             // to the opposite, also change the list control accordingly.
             bool bWasShowing = bAddInfo;
             // When the info column is switched on or off, the visible list is rebuilt at once from
             // the stored info lines, so it neither stays stale nor stays blank.
-            bAddInfo = frmOptionsForm.GetBoolOption("AddInfo", true);
+            bAddInfo = frmOptionsForm.GetBoolOption(frmOptions.ADD_INFO_VALUE, true);
             if (bWasShowing != bAddInfo)
             {
                 listInfo.Items.Clear();
@@ -175,24 +175,24 @@ namespace elvaRa
                     }
                 }
             }
-            bAddRecursively = frmOptionsForm.GetBoolOption("AddRecursively", false);
-            bShowToolTips = frmOptionsForm.GetBoolOption("ShowToolTips", true);
+            bAddRecursively = frmOptionsForm.GetBoolOption(frmOptions.RECURSIVE_VALUE, false);
+            bShowToolTips = frmOptionsForm.GetBoolOption(frmOptions.TOOLTIPS_VALUE, true);
             toolTip1.Active = bShowToolTips;
             frmOptionsForm.toolTip1.Active = bShowToolTips;
             frmCaseForm.toolTip1.Active = bShowToolTips;
 
-            iCurrentTheme = frmOptionsForm.GetIntOption("ColorTheme");
+            iCurrentTheme = frmOptionsForm.GetIntOption(frmOptions.COLOR_THEME_VALUE);
             // The stored theme must be one of the six THEME_ values 0 to 5. Anything else falls
             // back to the default theme.
-            if (iCurrentTheme < 0 || iCurrentTheme > 5)
+            if (iCurrentTheme < THEME_DEFAULT || iCurrentTheme > THEME_RED)
             {
-                iCurrentTheme = 0;
+                iCurrentTheme = THEME_DEFAULT;
             }
             SetColorTheme();
 
             // word separator character
             {
-                string tmp = frmOptionsForm.GetString("WordSeparatorCharacter");
+                string tmp = frmOptionsForm.GetString(frmOptions.WORD_SEP_VALUE);
                 if (tmp.Length <= 0)
                 {
                     chWordSeparator = ' ';
@@ -211,7 +211,7 @@ namespace elvaRa
                 }
                 // The extension length limit is kept between 1 and 99, with 6 used when the value
                 // is missing or not positive. See GetExt for how the limit is applied.
-                iMaxLenExt = frmOptionsForm.GetIntOption("MaxLengthExtension");
+                iMaxLenExt = frmOptionsForm.GetIntOption(frmOptions.MAX_LEN_EXT_VALUE);
                 if (iMaxLenExt <= 0)
                 {
                     iMaxLenExt = 6;
@@ -1371,7 +1371,8 @@ namespace elvaRa
             if (bPromptUser)
             {
                 MessageBox.Show("The text in the \"" + strWhere + "\" field may not contain any of the" +
-                    " following characters:\n\n/  \\  :  *   ?  <  >  |  \"\n\nDelete any of these characters and try again.",
+                    " following characters:\n\n" + frmExistsAction.INVALID_FILE_CHARS +
+                    "\n\nDelete any of these characters and try again.",
                     "Invalid characters in replace text",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -2216,28 +2217,28 @@ namespace elvaRa
             // The form is hidden while the colours change, so the controls are not repainted one
             // by one. The chosen theme is saved each time.
             this.Visible = false;
-            if (iCurrentTheme < 0 || iCurrentTheme > 5)
+            if (iCurrentTheme < THEME_DEFAULT || iCurrentTheme > THEME_RED)
             {
-                iCurrentTheme = 0;
+                iCurrentTheme = THEME_DEFAULT;
             }
             switch (iCurrentTheme)
             {
-                case 0:
+                case THEME_DEFAULT:
                     SetThemeDefault();
                     break;
-                case 1:
+                case THEME_BLACK:
                     SetThemeBlack();
                     break;
-                case 2:
+                case THEME_BLUE:
                     SetThemeBlue();
                     break;
-                case 3:
+                case THEME_PURPLE:
                     SetThemePurple();
                     break;
-                case 4:
+                case THEME_GREEN:
                     SetThemeGreen();
                     break;
-                case 5:
+                case THEME_RED:
                     SetThemeRed();
                     break;
                 default:
@@ -2245,7 +2246,7 @@ namespace elvaRa
                     break;
             }
             SetNewColors();
-            frmOptionsForm.SetIntOption("ColorTheme", iCurrentTheme);
+            frmOptionsForm.SetIntOption(frmOptions.COLOR_THEME_VALUE, iCurrentTheme);
             this.Visible = true;
             this.Cursor = Cursors.Default;
         }
@@ -2261,7 +2262,7 @@ namespace elvaRa
         }
         private void moonlessNightToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            iCurrentTheme = 1;
+            iCurrentTheme = THEME_BLACK;
             SetColorTheme();
         }
         private void SetThemeBlack()
@@ -2277,7 +2278,7 @@ namespace elvaRa
         }
         private void defaultgrayWhiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            iCurrentTheme = 0;
+            iCurrentTheme = THEME_DEFAULT;
             SetColorTheme();
         }
         private void SetThemeDefault()
@@ -2352,7 +2353,7 @@ namespace elvaRa
 
         private void theBlueShiftToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            iCurrentTheme = 2;
+            iCurrentTheme = THEME_BLUE;
             SetColorTheme();
         }
         private void SetThemeBlue()
@@ -2368,7 +2369,7 @@ namespace elvaRa
         }
         private void purpleRainToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            iCurrentTheme = 3;
+            iCurrentTheme = THEME_PURPLE;
             SetColorTheme();
         }
         private void SetThemePurple()
@@ -2384,7 +2385,7 @@ namespace elvaRa
         }
         private void reforestationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            iCurrentTheme = 4;
+            iCurrentTheme = THEME_GREEN;
             SetColorTheme();
         }
         private void SetThemeGreen()
@@ -2400,7 +2401,7 @@ namespace elvaRa
         }
         private void lavaDotLampToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            iCurrentTheme = 5;
+            iCurrentTheme = THEME_RED;
             SetColorTheme();
         }
         private void SetThemeRed()

@@ -461,14 +461,14 @@ namespace elvaRa
         // Save Options Changes.
         private void butSaveOptions_Click(object sender, System.EventArgs e)
         {
-            int theExistsAction = 0;
+            int theExistsAction = frmMain.ACTION_SKIP;
 
             // Don't allow invalid characters!
             if (ownerForm.frmExistsActionForm.HasInvalidChar(txtWordSeparator.Text))
             {
                  MessageBox.Show(
                      "The \"Word separator character\" cannot be any of the following characters:\n\n" +
-                     "/  \\  :  *   ?  <  >  |  \"" + "\n\nChange the character to something else " +
+                     frmExistsAction.INVALID_FILE_CHARS + "\n\nChange the character to something else " +
                      "(like a space or a dot or a dash) and click Save again.\n(The First " +
                      "Letter Capital feature won't even work with an invalid word separator " +
                      "character\nbecause Windows filenames cannot contain any invalid "+
@@ -485,15 +485,15 @@ namespace elvaRa
             // mapping.
             if (radOverwrite.Checked == true)
             {
-                theExistsAction = 1;
+                theExistsAction = frmMain.ACTION_OW;
             }
             else if (radAskMe.Checked == true)
             {
-                theExistsAction = 2;
+                theExistsAction = frmMain.ACTION_ASK;
             }
             else
             {
-                theExistsAction = 0;
+                theExistsAction = frmMain.ACTION_SKIP;
             }
 
             // If the key cannot be opened, nothing can be saved: the user is told and the window
@@ -670,15 +670,15 @@ namespace elvaRa
 
         private void SetExistsRadio(int iExistsAction)
         {
-            if (iExistsAction == 0)
+            if (iExistsAction == frmMain.ACTION_SKIP)
             {
                 radSkip.Checked = true;
             }
-            else if (iExistsAction == 1)
+            else if (iExistsAction == frmMain.ACTION_OW)
             {
                 radOverwrite.Checked = true;
             }
-            else if (iExistsAction == 2)
+            else if (iExistsAction == frmMain.ACTION_ASK)
             {
                 radAskMe.Checked = true;
             }
@@ -726,7 +726,7 @@ namespace elvaRa
                     RegistryKey subKey1 = softwareKey.CreateSubKey(@"ralvero\Renamer");
 
                     // Change the values.
-                    subKey1.SetValue(EXISTS_VALUE, 2);
+                    subKey1.SetValue(EXISTS_VALUE, frmMain.ACTION_DEFAULT);
                     subKey1.SetValue(DEFSRCDIR_VALUE, DEFAULT_DIR);
                     subKey1.SetValue(DUPLICATES_VALUE, 0);
                     subKey1.SetValue(ADD_INFO_VALUE, 1);
@@ -739,7 +739,7 @@ namespace elvaRa
                     subKey1.SetValue(SMALL_FOLLOWS_TEXT_VALUE, "-");
 
                     // Default color theme.
-                    subKey1.SetValue(COLOR_THEME_VALUE, 0);
+                    subKey1.SetValue(COLOR_THEME_VALUE, frmMain.THEME_DEFAULT);
 
                     // Max Length Extension.
                     subKey1.SetValue(MAX_LEN_EXT_VALUE, 6);
@@ -764,7 +764,7 @@ namespace elvaRa
                 {
                     if (ourRegistryKey.GetValue(EXISTS_VALUE) == null)
                     {
-                        ourRegistryKey.SetValue(EXISTS_VALUE, 2);
+                        ourRegistryKey.SetValue(EXISTS_VALUE, frmMain.ACTION_DEFAULT);
                     }
                     if (ourRegistryKey.GetValue(DEFSRCDIR_VALUE) == null)
                     {
@@ -805,7 +805,7 @@ namespace elvaRa
                     // Default color theme.
                     if (ourRegistryKey.GetValue(COLOR_THEME_VALUE) == null)
                     {
-                        ourRegistryKey.SetValue(COLOR_THEME_VALUE, 0);
+                        ourRegistryKey.SetValue(COLOR_THEME_VALUE, frmMain.THEME_DEFAULT);
                     }
 
                     // Default max length of a file extension.
@@ -848,23 +848,23 @@ namespace elvaRa
                 int iExistsAction = Convert.ToInt32(ourRegistryKey.GetValue(EXISTS_VALUE));
 
                 // If it is out of range, reset it!
-                if (iExistsAction >= 0 && iExistsAction <= 2)
+                if (iExistsAction >= frmMain.ACTION_SKIP && iExistsAction <= frmMain.ACTION_ASK)
                 {
                     ourRegistryKey.Close();
                     return iExistsAction;
                 }
                 else
                 {
-                    ourRegistryKey.SetValue(EXISTS_VALUE, 2);
+                    ourRegistryKey.SetValue(EXISTS_VALUE, frmMain.ACTION_DEFAULT);
                     ourRegistryKey.Close();
-                    return 2;
+                    return frmMain.ACTION_DEFAULT;
                 }
             }
             catch (Exception e1)
             {
                 // A missing key makes GetValue throw on null, and the caller then gets 0 (skip).
                 System.Console.WriteLine(e1.ToString());
-                return 0;
+                return frmMain.ACTION_SKIP;
             }
 
             return 0;
