@@ -845,10 +845,10 @@ namespace elvaRa
             string strFilename = "";
             string strExt = "";
             bool bHadExt = false;
-            bool bFilenameOnly = false;
+            bool bExtensionOnly = false;
             if (cboReplaceExtension.Text == "extension only")
             {
-                bFilenameOnly = true;
+                bExtensionOnly = true;
             }
             if (HasExt(strFname))
             {
@@ -857,7 +857,7 @@ namespace elvaRa
                 strExt = GetExt(strFname);
                 bHadExt = true;
             }
-            else if (bFilenameOnly)
+            else if (bExtensionOnly)
             {
                 return strFname;
             }
@@ -867,7 +867,7 @@ namespace elvaRa
             {
                 strTmp = strTmp + "." + strExt;
             }
-            if (bFilenameOnly)
+            if (bExtensionOnly)
             {
                 strTmp = strExt;
             }
@@ -931,7 +931,7 @@ namespace elvaRa
                 }
             }
             
-            if (bFilenameOnly)
+            if (bExtensionOnly)
             {
                 // The unchanged base name is joined back to the edited extension.
                 strTmp = strFilename + "." + strTmp;
@@ -953,8 +953,8 @@ namespace elvaRa
                 return strFname;
             }
             // The count must be a whole number. A value of 0 or less disables the step.
-            int chToRemoveNum = System.Convert.ToInt32(txtRemoveNum.Text);
-            if (chToRemoveNum <= 0)
+            int iNumToRemove = System.Convert.ToInt32(txtRemoveNum.Text);
+            if (iNumToRemove <= 0)
             {
                 return strFname;
             }
@@ -962,17 +962,17 @@ namespace elvaRa
             string strExt = "";
             string strFileNoExt = "";
             bool bHasExt = HasExt(strFname);
-            bool bFilenameOnly = (cboRemoveExtension.Text == "extension only");
+            bool bExtensionOnly = (cboRemoveExtension.Text == "extension only");
             if (bHasExt)
             {
-                if (bFilenameOnly || cboRemoveExtension.Text == "excluding extension")
+                if (bExtensionOnly || cboRemoveExtension.Text == "excluding extension")
                 {
                     // Only the modes that protect or target the extension split the name.
                     // "including extension" removes characters from the full name, dot included.
                     strTmp = StripExt(strFname);
                     strExt = GetExt(strFname);
                     strFileNoExt = strTmp;
-                    if (bFilenameOnly)
+                    if (bExtensionOnly)
                     {
                         strTmp = strExt;
                     }
@@ -980,28 +980,28 @@ namespace elvaRa
             }
             else
             {
-                if (bFilenameOnly)
+                if (bExtensionOnly)
                 {
                     return strFname;
                 }
             }
 
-            int chStartPos = System.Convert.ToInt32(txtRemoveStart.Text);
+            int iStartPos = System.Convert.ToInt32(txtRemoveStart.Text);
             if (cboRemoveDirection.Text == "right")
             {
                 // Counting from the right turns the start into a left-based index. For "abcd",
                 // start 1 from the right gives 4 - 1 = 3, and removing 1 character leaves "abc". A
                 // start of 0 from the right gives the string length, so any removal would run past
                 // the end.
-                chStartPos = strTmp.Length - chStartPos;
+                iStartPos = strTmp.Length - iStartPos;
             }
             // A range that falls outside the name leaves the name unchanged rather than cutting it
             // short. For example, removing 5 characters from "ab" does nothing.
-            if (chStartPos < 0 || chStartPos + chToRemoveNum > strTmp.Length)
+            if (iStartPos < 0 || iStartPos + iNumToRemove > strTmp.Length)
             {
                 return strFname;
             }
-            strTmp = strTmp.Remove(chStartPos, chToRemoveNum);
+            strTmp = strTmp.Remove(iStartPos, iNumToRemove);
             // A removal that would empty the name or extension is undone, so no file is ever given
             // an empty name by this step.
             if (strTmp.Length <= 0)
@@ -1012,7 +1012,7 @@ namespace elvaRa
             {
                 strTmp = strTmp + "." + strExt;
             }
-            else if (bFilenameOnly)
+            else if (bExtensionOnly)
             {
                 strTmp = strFileNoExt + "." + strTmp;
             }
@@ -1027,21 +1027,21 @@ namespace elvaRa
             }
             string strTmp = strFname;
             string strExt = "";
-            string strFname2 = strFname;
+            string strFileNoExt = strFname;
             // The extension is split off once here and rejoined below, according to the extension
             // mode.
             bool bHasExt = HasExt(strFname);
             if (bHasExt)
             {
                 strExt = GetExt(strFname);
-                strFname2 = StripExt(strFname);
+                strFileNoExt = StripExt(strFname);
             }
             
             // "including extension" leaves the full name in strTmp, so the case change also covers
             // the dot and extension.
             if (cboCaseExtension.Text == "excluding extension")
             {
-                strTmp = strFname2;
+                strTmp = strFileNoExt;
             }
             else if (cboCaseExtension.Text == "extension only")
             {
@@ -1077,7 +1077,7 @@ namespace elvaRa
                 {
                     if (bHasExt)
                     {
-                        strTmp = strFname2 + "." + strTmp;
+                        strTmp = strFileNoExt + "." + strTmp;
                     }
                     else
                     {
@@ -1171,7 +1171,7 @@ namespace elvaRa
                 return strFname;
             }
             string strTmp = strFname;
-            string strFname2 = "";
+            string strFileNoExt = "";
             string strExt = "";
             bool bHasExt = HasExt(strTmp);
             bool bAddedExt = false;            
@@ -1179,7 +1179,7 @@ namespace elvaRa
             if (bHasExt)
             {
                 strTmp = StripExt(strTmp);
-                strFname2 = strTmp;
+                strFileNoExt = strTmp;
                 strExt = GetExt(strFname);
             }
 
@@ -1215,7 +1215,7 @@ namespace elvaRa
             // 001.txt".
             if (bAddedExt && bBeginning != false)
             {
-                strTmp = strFname2 + "." + strTmp;
+                strTmp = strFileNoExt + "." + strTmp;
             }
             else if (!bBeginning && bHasExt != false && cboAddExtension.Text == "excluding extension")
             {
@@ -2210,7 +2210,7 @@ namespace elvaRa
             ClearDestLists();
             ProcessShowPathsCheckbox();
         }
-        #region build version
+        #region color themes
         public void SetColorTheme()
         {
             this.Cursor = Cursors.WaitCursor;

@@ -520,37 +520,37 @@ namespace elvaRa
             // exists action and folder already written.
             try
             {
-                int bTmp = 0;
+                int iTmp = 0;
 
                 if (chkDontPromptDuplicates.Checked == true)
                 {
-                    bTmp = 1;
+                    iTmp = 1;
                 }
-                ourRegistryKey.SetValue(DUPLICATES_VALUE, bTmp);
+                ourRegistryKey.SetValue(DUPLICATES_VALUE, iTmp);
 
-                bTmp = 0;
+                iTmp = 0;
 
                 if (chkAddInfo.Checked == true)
                 {
-                    bTmp = 1;
+                    iTmp = 1;
                 }
-                ourRegistryKey.SetValue(ADD_INFO_VALUE, bTmp);
+                ourRegistryKey.SetValue(ADD_INFO_VALUE, iTmp);
 
-                bTmp = 0;
+                iTmp = 0;
 
                 if (chkRecursive.Checked == true)
                 {
-                    bTmp = 1;
+                    iTmp = 1;
                 }
-                ourRegistryKey.SetValue(RECURSIVE_VALUE, bTmp);
+                ourRegistryKey.SetValue(RECURSIVE_VALUE, iTmp);
 
-                bTmp = 0;
+                iTmp = 0;
 
                 if (chkShowToolTips.Checked == true)
                 {
-                    bTmp = 1;
+                    iTmp = 1;
                 }
-                ourRegistryKey.SetValue(TOOLTIPS_VALUE, bTmp);
+                ourRegistryKey.SetValue(TOOLTIPS_VALUE, iTmp);
 
                 // Max Length Extension.
                 string MaxLenTmp = txtMaxLenExt.Text;
@@ -579,10 +579,10 @@ namespace elvaRa
                     iMaxLen = 99;
                 }
 
-                bTmp = iMaxLen;
+                iTmp = iMaxLen;
 
                 // Save our changes.
-                ourRegistryKey.SetValue(MAX_LEN_EXT_VALUE, bTmp);
+                ourRegistryKey.SetValue(MAX_LEN_EXT_VALUE, iTmp);
 
                 // Word Separator Character.
                 string WordSepTmp = txtWordSeparator.Text;
@@ -723,32 +723,32 @@ namespace elvaRa
                 try
                 {
                     RegistryKey softwareKey = Registry.LocalMachine.OpenSubKey("Software", true);
-                    RegistryKey subKey1 = softwareKey.CreateSubKey(@"ralvero\Renamer");
+                    RegistryKey renamerKey = softwareKey.CreateSubKey(@"ralvero\Renamer");
 
                     // Change the values.
-                    subKey1.SetValue(EXISTS_VALUE, frmMain.ACTION_DEFAULT);
-                    subKey1.SetValue(DEFSRCDIR_VALUE, DEFAULT_DIR);
-                    subKey1.SetValue(DUPLICATES_VALUE, 0);
-                    subKey1.SetValue(ADD_INFO_VALUE, 1);
-                    subKey1.SetValue(RECURSIVE_VALUE, 1);
-                    subKey1.SetValue(TOOLTIPS_VALUE, 1);
+                    renamerKey.SetValue(EXISTS_VALUE, frmMain.ACTION_DEFAULT);
+                    renamerKey.SetValue(DEFSRCDIR_VALUE, DEFAULT_DIR);
+                    renamerKey.SetValue(DUPLICATES_VALUE, 0);
+                    renamerKey.SetValue(ADD_INFO_VALUE, 1);
+                    renamerKey.SetValue(RECURSIVE_VALUE, 1);
+                    renamerKey.SetValue(TOOLTIPS_VALUE, 1);
 
                     // Small words rules.
-                    subKey1.SetValue(SMALL_FIRST_VALUE, 1);
-                    subKey1.SetValue(SMALL_FOLLOWS_VALUE, 1);
-                    subKey1.SetValue(SMALL_FOLLOWS_TEXT_VALUE, "-");
+                    renamerKey.SetValue(SMALL_FIRST_VALUE, 1);
+                    renamerKey.SetValue(SMALL_FOLLOWS_VALUE, 1);
+                    renamerKey.SetValue(SMALL_FOLLOWS_TEXT_VALUE, "-");
 
                     // Default color theme.
-                    subKey1.SetValue(COLOR_THEME_VALUE, frmMain.THEME_DEFAULT);
+                    renamerKey.SetValue(COLOR_THEME_VALUE, frmMain.THEME_DEFAULT);
 
                     // Max Length Extension.
-                    subKey1.SetValue(MAX_LEN_EXT_VALUE, 6);
+                    renamerKey.SetValue(MAX_LEN_EXT_VALUE, 6);
 
                     // Word Separator.
-                    subKey1.SetValue(WORD_SEP_VALUE, " ");
+                    renamerKey.SetValue(WORD_SEP_VALUE, " ");
 
                     // Close the registry keys.
-                    subKey1.Close();
+                    renamerKey.Close();
                     softwareKey.Close();
                 }
                 catch (Exception e1)
@@ -955,7 +955,7 @@ namespace elvaRa
 
         // Set Integer options.
 
-        public void SetIntOption(string strValue, int iValue)
+        public void SetIntOption(string strValueName, int iValue)
         {
             // Retrieve the program's registry key for storing options.
 
@@ -964,7 +964,7 @@ namespace elvaRa
             {
                 try
                 {
-                    ourRegistryKey.SetValue(strValue, iValue);
+                    ourRegistryKey.SetValue(strValueName, iValue);
                     ourRegistryKey.Close();
                 }
                 catch (Exception e1)
@@ -976,7 +976,7 @@ namespace elvaRa
 
         // Get Integer options.
 
-        public int GetIntOption(string strValue)
+        public int GetIntOption(string strValueName)
         {
             // Retrieve the program's registry key for storing options.
 
@@ -985,7 +985,7 @@ namespace elvaRa
             {
                 if (ourRegistryKey != null)
                 {
-                    Object obVal = ourRegistryKey.GetValue(strValue);
+                    Object obVal = ourRegistryKey.GetValue(strValueName);
 
                     // If we couldn't find it, return zero.
                     if (obVal == null)
@@ -1212,13 +1212,13 @@ namespace elvaRa
                 return "";
             }
 
-            Object strValue = ourRegistryKey.GetValue(strValueName);
+            Object obValue = ourRegistryKey.GetValue(strValueName);
             ourRegistryKey.Close();
-            if (strValue == null)
+            if (obValue == null)
             {
                 return "";
             }
-            string retVal = strValue.ToString();
+            string retVal = obValue.ToString();
             return retVal;
         }
 
