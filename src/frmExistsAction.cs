@@ -140,8 +140,7 @@ namespace elvaRa
             // acts as an overwrite.
             if (File.Exists(dest))
             {
-                DialogResult dresult;
-                dresult = MessageBox.Show("A file already exists with that filename.\n\nFilename: " + txtFileRename.Text + "  [size: "+GetSize(dest) + "]\nFolder:   " + frmMainForm.strDestPathOnly + "\n\nDo you wish to overwrite the existing file?" , "Destination file already exists", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult dresult = MessageBox.Show("A file already exists with that filename.\n\nFilename: " + txtFileRename.Text + "  [size: "+GetSize(dest) + "]\nFolder:   " + frmMainForm.strDestPathOnly + "\n\nDo you wish to overwrite the existing file?" , "Destination file already exists", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 // user chose no, don't overwrite them, give the other options without changing it
                 if (dresult == DialogResult.No)
                 {                                    
@@ -168,7 +167,7 @@ namespace elvaRa
         {
             if (f.Contains("/") || f.Contains("\\") ||
                 f.Contains(":") || f.Contains("*") || f.Contains("?") ||
-                f.Contains("?") || f.Contains("<") || f.Contains(">") || f.Contains("|") ||
+                f.Contains("<") || f.Contains(">") || f.Contains("|") ||
                 f.Contains("\""))
                 return true;
             else

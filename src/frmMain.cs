@@ -207,7 +207,7 @@ namespace elvaRa
                     {
                         tmp = " ";
                     }
-                    chWordSeparator = System.Convert.ToChar(tmp);
+                    chWordSeparator = tmp[0];
                 }
                 // The extension length limit is kept between 1 and 99, with 6 used when the value
                 // is missing or not positive. See GetExt for how the limit is applied.
@@ -289,8 +289,7 @@ namespace elvaRa
         }
         private void DoAddFolder()
         {
-            int iAlreadyInList = 0;
-            iAlreadyInList = AddFolder(strGlobalAddDir);
+            int iAlreadyInList = AddFolder(strGlobalAddDir);
             PromptAboutDuplicates(iAlreadyInList);
             AddDone();
         }
@@ -502,7 +501,7 @@ namespace elvaRa
             DialogResult result = diagDestDir.ShowDialog();
             if (result == DialogResult.OK)
             {
-                strRedirectDir = AddEndSlash(diagDestDir.SelectedPath.ToString());
+                strRedirectDir = AddEndSlash(diagDestDir.SelectedPath);
                 txtDestDir.Text = strRedirectDir;
                 chkRedirectOutput.Checked = true;
                 if (listDestPaths.Items.Count <= 0)
@@ -522,7 +521,7 @@ namespace elvaRa
                     {
                         // Files already previewed keep their new names but are pointed at the
                         // chosen folder. For example, "D:\x\new.txt" becomes "<folder>\new.txt".
-                        listDestPaths.Items[i] = (strRedirectDir + StripPath(listDestPaths.Items[i].ToString()));
+                        listDestPaths.Items[i] = strRedirectDir + StripPath(listDestPaths.Items[i].ToString());
                     }
                 }
 
@@ -627,7 +626,6 @@ namespace elvaRa
             panSettings.Enabled = bWhich;
             selectAllFilesToolStripMenuItem.Enabled = bWhich;
             optionsToolStripMenuItem.Enabled = bWhich;
-            butPreview.Enabled = bWhich;
             DisableEnableListChangeControls(bWhich);
         }
         public void OperationDone()
@@ -1008,7 +1006,7 @@ namespace elvaRa
             {
                 return strFname;
             }
-            if (cboRemoveExtension.Text == "excluding extension" && bHasExt != false)
+            if (cboRemoveExtension.Text == "excluding extension" && bHasExt)
             {
                 strTmp = strTmp + "." + strExt;
             }
@@ -1067,7 +1065,7 @@ namespace elvaRa
 
             // The original extension is put back unchanged after the base name's case has been
             // changed.
-            if (cboCaseExtension.Text == "excluding extension" && bHasExt != false)
+            if (cboCaseExtension.Text == "excluding extension" && bHasExt)
             {
                 strTmp = strTmp + "." + strExt;
             }
@@ -1075,14 +1073,7 @@ namespace elvaRa
             {
                 if (bHasExt)
                 {
-                    if (bHasExt)
-                    {
-                        strTmp = strFileNoExt + "." + strTmp;
-                    }
-                    else
-                    {
-                        strTmp = strFname;
-                    }
+                    strTmp = strFileNoExt + "." + strTmp;
                 }
             }
 
@@ -1119,11 +1110,11 @@ namespace elvaRa
 
                 if (each.Length > 0)
                 {
-                    char letter = System.Convert.ToChar(each.Substring(0, 1));
+                    char letter = each[0];
                     // A word is left as is when it is on the excluded list or starts with a
                     // non-ASCII-letter. For example, "3rd" and "élan" keep their case. In every
                     // other word the rest of the letters are lower-cased.
-                    if (each.Length <= 0 || ShouldExcludeWord(each, strPrevWord, bFirstWord) || !IsLetter(letter))
+                    if (ShouldExcludeWord(each, strPrevWord, bFirstWord) || !IsLetter(letter))
                     {
                         strNewWord = each;
                     }
@@ -1150,7 +1141,7 @@ namespace elvaRa
             // becomes "Notes.Txt".
             if (bHasExt)
             {
-                char first = System.Convert.ToChar(strExt.Substring(0, 1));
+                char first = strExt[0];
                 string strExtRest = "";
                 string cap;
                 if (IsLetter(first))
@@ -1186,7 +1177,7 @@ namespace elvaRa
             // Putting text before the extension applies only when adding at the beginning. With
             // "extension only" and "end", the text goes after the whole name. For example, adding
             // "xt" to "notes.t" at the beginning of the extension gives "notes.xtt".
-            if (cboAddExtension.Text == "extension only" && bBeginning != false)
+            if (cboAddExtension.Text == "extension only" && bBeginning)
             {
                 if (!bHasExt)
                 {
@@ -1213,15 +1204,15 @@ namespace elvaRa
             // beginning of the extension, or "excluding extension" at either end. For example,
             // adding " - 001" at the end of "notes.txt" with "excluding extension" gives "notes -
             // 001.txt".
-            if (bAddedExt && bBeginning != false)
+            if (bAddedExt && bBeginning)
             {
                 strTmp = strFileNoExt + "." + strTmp;
             }
-            else if (!bBeginning && bHasExt != false && cboAddExtension.Text == "excluding extension")
+            else if (!bBeginning && bHasExt && cboAddExtension.Text == "excluding extension")
             {
                 strTmp = strTmp + "." + strExt;
             }
-            else if (bBeginning && bHasExt != false)
+            else if (bBeginning && bHasExt)
             {
                 if (cboAddExtension.Text == "excluding extension")
                 {
@@ -1290,8 +1281,7 @@ namespace elvaRa
             {
                 return filename;
             }
-            string str = filename.Substring(0, pos);
-            return str;
+            return filename.Substring(0, pos);
         }
         private string GetExt(string filename)
         {
@@ -1311,8 +1301,7 @@ namespace elvaRa
             {
                 return "";
             }
-            string str = filename.Substring(pos + 1);
-            return str;
+            return filename.Substring(pos + 1);
         }
         private bool HasExt(string filename)
         {
@@ -1325,20 +1314,16 @@ namespace elvaRa
         }
         public string StripPath(string fullpath)
         {
-            string str;
             // When there is no path separator, LastIndexOf returns -1, so the whole string is
             // returned.
             int pos = fullpath.LastIndexOf(Path.DirectorySeparatorChar);
-            str = fullpath.Substring(pos + 1);
-            return str;
+            return fullpath.Substring(pos + 1);
         }
         public string StripFilename(string fullpath)
         {
-            string str;
             // The result keeps the trailing separator, or is empty when there is no separator.
             int pos = fullpath.LastIndexOf(Path.DirectorySeparatorChar) + 1;
-            str = fullpath.Substring(0, pos);
-            return str;
+            return fullpath.Substring(0, pos);
         }
         public string AddEndSlash(string dir)
         {
@@ -2040,8 +2025,7 @@ namespace elvaRa
             // destination list, which holds the restored names, back into the source list, so the
             // lists once more match the files on disk.
             bDoUndo = true;
-            EventArgs e = new EventArgs();
-            butRename_Click(this, e);
+            butRename_Click(this, EventArgs.Empty);
         }
         private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
         {
@@ -2321,31 +2305,31 @@ namespace elvaRa
             {
                 if (each is Label)
                 {
-                    ((Label)each).ForeColor = cMainText;
+                    each.ForeColor = cMainText;
                 }
                 else if (each is TextBox)
                 {
-                    ((TextBox)each).BackColor = cBoxesBG;
-                    ((TextBox)each).ForeColor = cBoxesText;
+                    each.BackColor = cBoxesBG;
+                    each.ForeColor = cBoxesText;
                     // The read-only output folder box keeps its lighter background under the
                     // default theme only.
                     if (each.Name == "txtDestDir" && cBoxesBG == SystemColors.Window)
                     {
-                        ((TextBox)each).BackColor = SystemColors.ControlLight;
+                        each.BackColor = SystemColors.ControlLight;
                     }
                 }
                 else if (each is ComboBox)
                 {
-                    ((ComboBox)each).BackColor = cBoxesBG;
-                    ((ComboBox)each).ForeColor = cBoxesText;
+                    each.BackColor = cBoxesBG;
+                    each.ForeColor = cBoxesText;
                 }
                 else if (each is CheckBox)
                 {
-                    ((CheckBox)each).ForeColor = cMainText;
+                    each.ForeColor = cMainText;
                 }
                 else if (each is Button)
                 {
-                    ((Button)each).ForeColor = cButtonText;
+                    each.ForeColor = cButtonText;
                 }
             }
         }

@@ -579,10 +579,8 @@ namespace elvaRa
                     iMaxLen = 99;
                 }
 
-                iTmp = iMaxLen;
-
                 // Save our changes.
-                ourRegistryKey.SetValue(MAX_LEN_EXT_VALUE, iTmp);
+                ourRegistryKey.SetValue(MAX_LEN_EXT_VALUE, iMaxLen);
 
                 // Word Separator Character.
                 string WordSepTmp = txtWordSeparator.Text;
@@ -634,9 +632,8 @@ namespace elvaRa
             // Read in values.
 
             // What to do if a file already exists.
-            int ExistsAction = ownerForm.iExistsAction;
             // Codes other than 0, 1 and 2 leave the radio buttons as they were.
-            SetExistsRadio(ExistsAction);
+            SetExistsRadio(ownerForm.iExistsAction);
 
             // The default source directory.
             String strDefSrcDir = ownerForm.strDefSrcDir;
@@ -653,12 +650,10 @@ namespace elvaRa
             try
             {
                 // Max length text for file extensions.
-                int iMaxLen = ownerForm.iMaxLenExt;
-                txtMaxLenExt.Text = Convert.ToString(iMaxLen);
+                txtMaxLenExt.Text = Convert.ToString(ownerForm.iMaxLenExt);
 
                 // Word separator character.
-                char chWordSep = ownerForm.chWordSeparator;
-                txtWordSeparator.Text = Convert.ToString(chWordSep);
+                txtWordSeparator.Text = Convert.ToString(ownerForm.chWordSeparator);
             }
             catch (Exception e1)
             {
@@ -866,8 +861,6 @@ namespace elvaRa
                 System.Console.WriteLine(e1.ToString());
                 return frmMain.ACTION_SKIP;
             }
-
-            return 0;
         }
 
         // Get the default source folder from the registry.
@@ -1218,8 +1211,7 @@ namespace elvaRa
             {
                 return "";
             }
-            string retVal = obValue.ToString();
-            return retVal;
+            return obValue.ToString();
         }
 
         // Set a string.
