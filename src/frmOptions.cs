@@ -553,16 +553,10 @@ namespace elvaRa
                 ourRegistryKey.SetValue(TOOLTIPS_VALUE, iTmp);
 
                 // Max Length Extension.
-                string MaxLenTmp = txtMaxLenExt.Text;
-                if (MaxLenTmp.Length <= 0)
-                {
-                    MaxLenTmp = "6";
-                }
-                
                 // Empty or non-numeric text falls back to 6, so the word separator below is still
                 // saved and the key closed.
                 int iMaxLen;
-                if (!Int32.TryParse(MaxLenTmp, out iMaxLen))
+                if (!Int32.TryParse(txtMaxLenExt.Text, out iMaxLen))
                 {
                     iMaxLen = 6;
                 }
